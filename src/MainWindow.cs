@@ -51,10 +51,10 @@ namespace WpfApplication89
         private void OnDragQuery( object sender, Telerik.Windows.Controls.DragDrop.DragDropQueryEventArgs e )
         {
             // Dragging data from the radPropertyGrid:
-            Telerik.Windows.Controls.Data.PropertyGrid.PropertyGridField r = e.GetElement<Telerik.Windows.Controls.Data.PropertyGrid.PropertyGridField>( Mouse.GetPosition( this ) );
-            if ( r != null )
+            Telerik.Windows.Controls.Data.PropertyGrid.PropertyGridField field = e.GetElement<Telerik.Windows.Controls.Data.PropertyGrid.PropertyGridField>( Mouse.GetPosition( this ) );
+            if ( field != null )
             {
-                e.Options.Payload = r.DataContext;
+                e.Options.Payload = field.DataContext;
             }
 
             e.QueryResult = true;
